@@ -10,8 +10,8 @@ namespace FenraTec
     {
         /// <summary>
         /// Limits of the .xls format (256 columns, 65536 rows); checked only with the Jet/Excel 8.0
-        /// connection. Because of the &lt;= checks, exactly 256 columns or 65536 data rows are also
-        /// rejected.
+        /// connection. Exactly 256 columns fit; 65536 data rows do not, since the header takes a
+        /// row.
         /// </summary>
         private const int MAX_COL = 256;
         private const int MAX_ROW = 65536;
@@ -29,7 +29,7 @@ namespace FenraTec
 
             if (CC.PreCnStEx == CC.CNST_EX0)
             {
-                if (MAX_COL <= iColCnt)
+                if (MAX_COL < iColCnt)
                 {
                     msg = @"カラム数が Excelの限界(" + MAX_COL + ")を超えています。";
                     CC.ShowMsg(msg, CC.EXC);
@@ -99,10 +99,9 @@ namespace FenraTec
                         isAborting = true;
                         break;
                     }
-                    // Uses the sheet row, so the percentage and count run one ahead; for 100 rows
-                    // the last one shows "101%".
-                    wd.ProgressMsg = System.Convert.ToInt32(row * 100 / iRowCnt).ToString()
-                        + "%　（" + row.ToString() + " / " + iRowCnt.ToString() + " 件）";
+                    // Counts the rows written, which is the sheet row less the header row.
+                    wd.ProgressMsg = System.Convert.ToInt32((row - 1) * 100 / iRowCnt).ToString()
+                        + "%　（" + (row - 1).ToString() + " / " + iRowCnt.ToString() + " 件）";
                     // Pumps messages so the dialog repaints and its cancel button can set
                     // IsAborting while the loop runs.
                     Application.DoEvents();

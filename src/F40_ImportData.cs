@@ -95,8 +95,8 @@ namespace FenraTec
             // Source
             string souPath = string.Empty;
             string souTbl = string.Empty;
-            SourceType souType = this.rdoAccess.Checked ? SourceType.Ac : SourceType.Ex;
-            if (souType == SourceType.Ac)
+            SourceType souType = this.rdoAccess.Checked ? SourceType.FromAccess : SourceType.FromExcel;
+            if (souType == SourceType.FromAccess)
             {
                 souPath = this.txtAccess.Text;
                 if (souPath.Length == 0)
@@ -526,9 +526,9 @@ namespace FenraTec
                             itemName = itemName.Substring(0, itemName.Length - 1);
                             this.cbxSheet.Items.Add(itemName);
                         }
-                        else if (itemName.Substring(0, 1) == "'" && itemName.Substring(itemName.Length - 1, 1) == "$")
+                        else if (itemName.Substring(0, 1) == "'" && itemName.EndsWith("$'"))
                         {
-                            itemName = itemName.Substring(1, itemName.Length - 2);
+                            itemName = itemName.Substring(1, itemName.Length - 3);
                             this.cbxSheet.Items.Add(itemName);
                         }
                     }

@@ -97,10 +97,9 @@ namespace FenraTec
             List<History> hists = CC.GetHistory();
             if (0 < hists.Count)
             {
-	            // Sorted by Id descending, compared as strings, so for example "9" comes before
-	            // "10".
+	            // Sorted by Id descending, compared as numbers, so the newest entry comes first.
 	            hists.Sort(delegate(History h1, History h2){
-	            	return string.Compare(h2.Id, h1.Id);
+	            	return int.Parse(h2.Id).CompareTo(int.Parse(h1.Id));
 	            });
                 int count;
                 PutHistory2Grid(hists, out count);
