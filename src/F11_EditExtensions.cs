@@ -547,9 +547,10 @@ namespace FenraTec
             // The in-memory list is replaced as well, so callers see the new order without reading
             // the settings again.
             CC.LstExt = vswlExt;
-            DialogResult = System.Windows.Forms.DialogResult.OK;
-            // _ok is set before Close so that Form_Closing does not ask about unsaved edits.
+            // _ok is set before DialogResult, which closes the dialog under Mono, so that
+            // Form_Closing does not ask about unsaved edits.
             _ok = true;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             this.Close();
         }
 

@@ -18,9 +18,11 @@ namespace FenraTec.Tests
     {
         private readonly Timer _timer = new Timer { Interval = 30 };
         private readonly Queue<DialogResult> _answers;
-        private readonly List<Func<Form, bool>> _handlers = new List<Func<Form, bool>>();
+        private readonly List<Tuple<Predicate<Form>, Func<Form, bool>>> _handlers =
+            new List<Tuple<Predicate<Form>, Func<Form, bool>>>();
         private readonly HashSet<Form> _done = new HashSet<Form>();
         public readonly List<string> Messages = new List<string>();
+        private Exception _error;
 
         public Ui(params DialogResult[] answers)
         {
@@ -35,7 +37,7 @@ namespace FenraTec.Tests
         /// </summary>
         public Ui On<T>(Func<T, bool> act) where T : Form
         {
-            _handlers.Add(f => f is T && act((T)f));
+            _handlers.Add(Tuple.Create<Predicate<Form>, Func<Form, bool>>(f => f is T, f => act((T)f)));
             return this;
         }
 
@@ -44,13 +46,12 @@ namespace FenraTec.Tests
         /// </summary>
         public Ui Choose(FileDialog dlg, string path)
         {
-            _handlers.Add(f =>
+            _handlers.Add(Tuple.Create<Predicate<Form>, Func<Form, bool>>(f => f.GetType().Name == "DialogForm", f =>
             {
-                if (f.GetType().Name != "DialogForm") return false;
                 Get<ComboBox>(dlg, "fileNameComboBox").Text = path;
                 Get<Button>(dlg, "openSaveButton").PerformClick();
                 return true;
-            });
+            }));
             return this;
         }
 
@@ -66,23 +67,49 @@ namespace FenraTec.Tests
                     f.DialogResult = _answers.Count > 0 ? _answers.Dequeue() : DialogResult.OK;
                     continue;
                 }
-                foreach (Func<Form, bool> handler in _handlers.ToList())
+                var handler = _handlers.FirstOrDefault(h => h.Item1(f));
+                if (handler != null)
                 {
                     _done.Add(f);
-                    if (handler(f))
-                    {
-                        _handlers.Remove(handler);
-                        break;
-                    }
-                    _done.Remove(f);
+                    Run(f, handler);
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono fires no timer again while its Tick runs, so a handler runs from a timer of its
+        /// own, and the windows it opens are still answered.
+        /// </summary>
+        private void Run(Form f, Tuple<Predicate<Form>, Func<Form, bool>> handler)
+        {
+            Timer once = new Timer { Interval = 1 };
+            once.Tick += (s, e) =>
+            {
+                once.Stop();
+                once.Dispose();
+                bool finished;
+                try
+                {
+                    finished = handler.Item2(f);
+                }
+                catch (Exception ex)
+                {
+                    // A failed assertion closes the form, and Dispose throws it again.
+                    _error = _error ?? ex;
+                    finished = true;
+                    f.Close();
+                }
+                if (finished) _handlers.Remove(handler);
+                else _done.Remove(f);
+            };
+            once.Start();
         }
 
         public void Dispose()
         {
             _timer.Stop();
             _timer.Dispose();
+            if (_error != null) throw new Exception("In a screen: " + _error.Message, _error);
         }
 
         public static T Get<T>(object o, string name)
@@ -111,6 +138,7 @@ namespace FenraTec.Tests
         /// </summary>
         public static T Open<T>(string button) where T : Form
         {
+            CloseAll();
             CC.IsFirstTime = true;
             F00_Menu menu = new F00_Menu();
             menu.Show();
@@ -123,11 +151,12 @@ namespace FenraTec.Tests
         /// </summary>
         public static void CloseAll()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            // A screen that closes shows a new menu, so this goes on until none is left.
+            for (int i = 0; i < 5 && Application.OpenForms.Count > 0; i++)
             {
-                f.Close();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                Application.DoEvents();
             }
-            Application.DoEvents();
         }
 
         public static string TempFile(string ext)
