@@ -139,6 +139,7 @@ namespace FenraTec.Tests
         public static T Open<T>(string button) where T : Form
         {
             CloseAll();
+            Settings.Default.F00Extensions = ".db,.sqlite,.sqlite3";
             CC.IsFirstTime = true;
             F00_Menu menu = new F00_Menu();
             menu.Show();
