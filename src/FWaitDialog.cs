@@ -137,7 +137,7 @@ namespace FenraTec
             // FWaitDialog
             AutoScaleDimensions = new SizeF(9F, 16F);
             AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(440, 137);
+            ClientSize = new Size(440, 150);
             ControlBox = false;
             Controls.Add(lblMainMsg);
             Controls.Add(lblSubMsg);

@@ -65,12 +65,11 @@ namespace FenraTec.Tests
             Ui.CloseAll();
         }
 
-        [Fact]
-        public void ExcelSaveWritesTheHeaderAndEveryShownValue()
+        /// <summary>
+        /// Reads every column of the table into F31_ShowTable, and saves it there as xls.
+        /// </summary>
+        private static Ui SaveShown(string db, string table, string xls)
         {
-            string db = Ui.NewDb("CREATE TABLE items (id INTEGER, name TEXT)",
-                "INSERT INTO items VALUES (1, '007'), (2, '日本語')");
-            string xls = Ui.TempFile(".xls");
             F30_ReadTable f = OpenOn(db);
             Ui ui = new Ui();
             ui.On<F31_ShowTable>(s =>
@@ -81,19 +80,43 @@ namespace FenraTec.Tests
                 s.Close();
                 return true;
             });
-            Read(f, "items", new int[0], ui);
-
-            Assert.Equal(new[] { "Excel保存処理を開始します。", "保存完了" }, ui.Messages);
-            using (System.IO.FileStream fs = System.IO.File.OpenRead(xls))
-            {
-                ISheet sheet = new HSSFWorkbook(fs).GetSheetAt(0);
-                List<string> lines = new List<string>();
-                for (int r = 0; r <= sheet.LastRowNum; r++)
-                    lines.Add(string.Join("|", sheet.GetRow(r).Cells.Select(c => c.StringCellValue)));
-                Assert.Equal(new[] { "id|name", "1|007", "2|日本語" }, lines);
-                Assert.Equal(CellType.String, sheet.GetRow(1).GetCell(0).CellType);
-            }
+            Read(f, table, new int[0], ui);
             Ui.CloseAll();
+            return ui;
+        }
+
+        private static ISheet ReadXls(string xls)
+        {
+            using (System.IO.FileStream fs = System.IO.File.OpenRead(xls)) return new HSSFWorkbook(fs).GetSheetAt(0);
+        }
+
+        [Fact]
+        public void ExcelSaveWritesTheHeaderAndEveryShownValue()
+        {
+            string db = Ui.NewDb("CREATE TABLE items (id INTEGER, name TEXT)",
+                "INSERT INTO items VALUES (1, '007'), (2, '日本語')");
+            string xls = Ui.TempFile(".xls");
+
+            Assert.Equal(new[] { "Excel保存処理を開始します。", "保存完了" }, SaveShown(db, "items", xls).Messages);
+            ISheet sheet = ReadXls(xls);
+            List<string> lines = new List<string>();
+            for (int r = 0; r <= sheet.LastRowNum; r++)
+                lines.Add(string.Join("|", sheet.GetRow(r).Cells.Select(c => c.StringCellValue)));
+            Assert.Equal(new[] { "id|name", "1|007", "2|日本語" }, lines);
+            Assert.Equal(CellType.String, sheet.GetRow(1).GetCell(0).CellType);
+        }
+
+        [Fact]
+        public void ExcelSaveTakesThe256ColumnsAnXlsSheetHolds()
+        {
+            string columns = string.Join(", ", Enumerable.Range(1, 256).Select(i => "c" + i));
+            string db = Ui.NewDb("CREATE TABLE wide (" + columns + ")", "INSERT INTO wide (c1, c256) VALUES ('a', 'z')");
+            string xls = Ui.TempFile(".xls");
+
+            Assert.Equal("保存完了", SaveShown(db, "wide", xls).Messages.Last());
+            ISheet sheet = ReadXls(xls);
+            Assert.Equal("c256", sheet.GetRow(0).GetCell(255).StringCellValue);
+            Assert.Equal("z", sheet.GetRow(1).GetCell(255).StringCellValue);
         }
 
         [Fact]

@@ -11,7 +11,8 @@ namespace FenraTec.Tests
         [Fact]
         public void FirstStartSetsTheDefaultExtensionsEvenAfterASaveAndTheJetForms()
         {
-            Settings.Default.Reset();
+            // What Mono's Save leaves of a string setting that still held its default.
+            Settings.Default.F00Extensions = string.Empty;
             Settings.Default.Save();
             Settings.Default.Reload();
             CC.LstExt = null;
@@ -32,7 +33,7 @@ namespace FenraTec.Tests
         public void AScreenOpensFromTheMenuAndClosingItBringsAMenuBack()
         {
             F50_SQL screen = Ui.Open<F50_SQL>("btnSQL");
-            Assert.False(Application.OpenForms.OfType<F00_Menu>().Any(f => f.Visible));
+            Assert.DoesNotContain(Application.OpenForms.OfType<F00_Menu>(), f => f.Visible);
 
             screen.Close();
             F00_Menu back = Application.OpenForms.OfType<F00_Menu>().Single(f => f.Visible);
