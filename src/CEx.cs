@@ -108,7 +108,7 @@ namespace FenraTec
 
                     // Steps the bar about once per 5% of rows; the >20 guard keeps
                     // Math.Floor(iRowCnt * 0.05) from being 0, which would make the modulo NaN.
-                    if (iRowCnt > 20 && row % Math.Floor(iRowCnt * 0.05) == 1)
+                    if (iRowCnt > 20 && (row - 1) % Math.Floor(iRowCnt * 0.05) == 0)
                     {
                         wd.PerformStep();
                     }
@@ -174,6 +174,7 @@ namespace FenraTec
                 catch
                 {
                 }
+                vform.Enabled = true;
                 CC.ShowMsg(e.Message, CC.EXC);
             }
             finally

@@ -365,8 +365,10 @@ namespace FenraTec
             // through this button.
             if ((grdView.Rows.Count <= 1)) return;
 
-            // _gridSI must hold the index of a selected row here; the Delete button is enabled
-            // only after a row is selected through EnableBtnAdd(false).
+            // The highlighted row is deleted: the arrow keys can move it away from the clicked
+            // row that _gridSI holds. The Delete button is enabled only after a row is selected
+            // through EnableBtnAdd(false).
+            if (0 < grdView.SelectedRows.Count) _gridSI = grdView.SelectedRows[0].Index;
             grdView.Rows.RemoveAt(_gridSI);
             _update = true;
 

@@ -71,7 +71,10 @@ namespace FenraTec
             {
                 CEx.ExcelSave(this, fnam, saveDlg, _dt);
             }
-            catch {}
+            catch (Exception ex)
+            {
+                CC.ShowMsg(ex.Message, "EXC");
+            }
         }
 		/// <summary>
 		/// Unbinds the grid before clearing the table, so the grid does not redraw rows as they are
@@ -213,7 +216,7 @@ namespace FenraTec
                                     // The 20 < _count check keeps the modulus divisor from being
                                     // zero. Counts of 10 to 20 round the step down to zero and
                                     // would otherwise throw.
-                                    if (20 < _count && row1 % Convert.ToInt32(_count * 0.05) == 1)
+                                    if (20 < _count && (row1 - 1) % Convert.ToInt32(_count * 0.05) == 0)
                                     {
                                         frm.PerformStep();
                                     }
@@ -257,7 +260,8 @@ namespace FenraTec
 			        Activate();
                     CC.SetGridProperty(grdView);
 			        grdView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
-                    btnSave.Enabled = true;
+                    // An empty result leaves _dt null, so there is nothing to save.
+                    btnSave.Enabled = _dt != null;
                 }
             }
             catch (Exception e1)

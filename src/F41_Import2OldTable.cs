@@ -223,28 +223,37 @@ namespace FenraTec
                 strColumsDest = strColumsDest + ", " + lstDest[i];
             }
 
-            if (_srcetype == SourceType.FromAccess)
+            // A source that can no longer be read is reported, and the dialog stays open.
+            try
             {
-                using (var cnMDB = new OleDbConnection(_cnstac))
+                if (_srcetype == SourceType.FromAccess)
                 {
-                    var strsql = "SELECT " + strColumsSrce + " FROM " + _tblSource;
-                    using (var da = new OleDbDataAdapter(strsql, cnMDB))
+                    using (var cnMDB = new OleDbConnection(_cnstac))
                     {
-                        da.Fill(tableSource);
+                        var strsql = "SELECT " + strColumsSrce + " FROM " + _tblSource;
+                        using (var da = new OleDbDataAdapter(strsql, cnMDB))
+                        {
+                            da.Fill(tableSource);
+                        }
+                    }
+                }
+                else
+                {
+                    using (var cnMDB = new OleDbConnection(_cnstex))
+                    {
+                        var strsql = "SELECT " + strColumsSrce + " FROM [" + _tblSource + "$]";
+
+                        using (var da = new OleDbDataAdapter(strsql, cnMDB))
+                        {
+                            da.Fill(tableSource);
+                        }
                     }
                 }
             }
-            else
+            catch (Exception ex)
             {
-                using (var cnMDB = new OleDbConnection(_cnstex))
-                {
-                    var strsql = "SELECT " + strColumsSrce + " FROM [" + _tblSource + "$]";
-
-                    using (var da = new OleDbDataAdapter(strsql, cnMDB))
-                    {
-                        da.Fill(tableSource);
-                    }
-                }
+                CC.ShowMsg(ex.Message, "EXC");
+                return;
             }
 
             // アクセスからSqliteへのエクスポート処理
@@ -297,9 +306,10 @@ namespace FenraTec
                         {
                             for (int i = 0; i < ColumnNum; i++)
                             {
-                                // Each value goes through CC.NullCheck before binding, the same
-                                // helper used on the grid cells.
-                                cmd.Parameters.AddWithValue(sParamNames[i], CC.NullCheck(dr[i]));
+                                // A NULL is bound as NULL; any other value goes through
+                                // CC.NullCheck, the same helper used on the grid cells.
+                                cmd.Parameters.AddWithValue(sParamNames[i],
+                                    dr.IsNull(i) ? DBNull.Value : (object)CC.NullCheck(dr[i]));
                             }
                             cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();

@@ -178,13 +178,22 @@ namespace FenraTec
                 strCreate += ", " + lstSrce[i] + (lstType[i] == CC.TYP_NON ? "" : " " + lstType[i]);
             }
 
-            using (var cnSrc = new OleDbConnection(_cnstsrc))
+            // A source that can no longer be read is reported, and the dialog stays open.
+            try
             {
-                var strsql = "SELECT " + strColumns + " FROM " + _fromSource;
-                using (var da = new OleDbDataAdapter(strsql, cnSrc))
+                using (var cnSrc = new OleDbConnection(_cnstsrc))
                 {
-                    da.Fill(tableSource);
+                    var strsql = "SELECT " + strColumns + " FROM " + _fromSource;
+                    using (var da = new OleDbDataAdapter(strsql, cnSrc))
+                    {
+                        da.Fill(tableSource);
+                    }
                 }
+            }
+            catch (Exception ex)
+            {
+                CC.ShowMsg(ex.Message, "EXC");
+                return false;
             }
 
             var result = false;
@@ -220,7 +229,9 @@ namespace FenraTec
                         {
                             for (int i = 0; i < ColumnNum; i++)
                             {
-                                cmd.Parameters.AddWithValue(sParamNames[i], CC.NullCheck(dr[i]));
+                                // A NULL stays NULL; other values are bound as text.
+                                cmd.Parameters.AddWithValue(sParamNames[i],
+                                    dr.IsNull(i) ? DBNull.Value : (object)CC.NullCheck(dr[i]));
                             }
                             cmd.Transaction = tran;
                             cmd.ExecuteNonQuery();

@@ -73,7 +73,8 @@ namespace FenraTec
 		}
 		private void Form_Resize(object sender, EventArgs e)
 		{
-			if (!_formResizeEvent) return;
+			// A minimized window's size is not kept, so the dialog reopens at its last real size.
+			if (!_formResizeEvent || WindowState == FormWindowState.Minimized) return;
 			Settings.Default.FHistWidth  = this.Width;
 			Settings.Default.FHistHeight = this.Height;
 			Settings.Default.Save();

@@ -30,6 +30,7 @@ namespace FenraTec.Tests
         {
             DataGridView grid = Ui.Get<DataGridView>(f, "grdView");
             grid.ClearSelection();
+            grid.CurrentCell = grid.Rows[row].Cells[0];
             grid.Rows[row].Selected = true;
             Ui.Call(f, "grdView_CellClick", grid, new DataGridViewCellEventArgs(0, row));
         }
@@ -45,12 +46,17 @@ namespace FenraTec.Tests
                 Ui.Click(f, "btnUp");
                 Select(f, 0);
                 Ui.Click(f, "btnDelete");
+                // The down arrow moves the highlight from the clicked row; Delete takes the
+                // highlighted one.
+                Select(f, 0);
+                Ui.Call(Ui.Get<DataGridView>(f, "grdView"), "ProcessDownKey", Keys.Down);
+                Ui.Click(f, "btnDelete");
                 Ui.Click(f, "btnOK");
             });
 
             Assert.Equal(new[] { "編集結果を保存します。" }, ui.Messages);
-            Assert.Equal(".sqlite,.csv,.sqlite3", Settings.Default.F00Extensions);
-            Assert.Equal(new List<string> { ".sqlite", ".csv", ".sqlite3" }, CC.LstExt);
+            Assert.Equal(".sqlite,.sqlite3", Settings.Default.F00Extensions);
+            Assert.Equal(new List<string> { ".sqlite", ".sqlite3" }, CC.LstExt);
         }
 
         [Fact]

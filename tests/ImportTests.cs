@@ -111,17 +111,27 @@ namespace FenraTec.Tests
         public void ExcelSheetIntoAnExistingTableDeletingItsRows()
         {
             string db = Ui.NewDb("CREATE TABLE dt (id INTEGER, txt TEXT, extra TEXT)", "INSERT INTO dt VALUES (0, 'old', 'e')");
-            F40_ImportData f = OpenImport(db, false, MakeXls(new[] { "Sheet1" }, "code|name", "1|a", "2|b"));
+            string xls = MakeXls(new[] { "Sheet1" }, "code|name", "1|a", "2|b");
+            F40_ImportData f = OpenImport(db, false, xls);
             Ui.Get<ComboBox>(f, "cbxSheet").SelectedItem = "Sheet1";
             Ui.Get<ComboBox>(f, "cbxSqlTable").SelectedItem = "dt";
+            bool open = false;
 
-            Next<F41_Import2OldTable>(f, f41 =>
+            Ui ui = Next<F41_Import2OldTable>(f, f41 =>
             {
                 Ui.Get<RadioButton>(f41, "rdoReplace").Checked = true;
+                // The source file is gone by the time インポート is clicked.
+                File.Move(xls, xls + ".gone");
+                Import(f41, "[code]", "[name]");
+                open = f41.Visible;
+                File.Move(xls + ".gone", xls);
                 Import(f41, "[code]", "[name]");
                 return true;
             });
 
+            Assert.True(open);
+            Assert.Equal("インポートを開始します。", ui.Messages[0]);
+            Assert.Equal(new[] { "インポートを開始します。", "OK" }, ui.Messages.Skip(2));
             Assert.Equal(new[] { "1|a|~", "2|b|~" }, Ui.Rows(db, "SELECT * FROM dt"));
             Ui.CloseAll();
         }
@@ -207,7 +217,8 @@ namespace FenraTec.Tests
         public void NewTableRefusesWithNoTypedColumnAndLeavesNoTableOnAnError()
         {
             string db = Ui.NewDb("CREATE TABLE t (a)", "CREATE VIEW v AS SELECT a FROM t");
-            F40_ImportData f = OpenImport(db, false, MakeXls(new[] { "Sheet1" }, "a", "1"));
+            string xls = MakeXls(new[] { "Sheet1" }, "a", "1");
+            F40_ImportData f = OpenImport(db, false, xls);
             Ui.Get<ComboBox>(f, "cbxSheet").SelectedItem = "Sheet1";
             Ui.Get<RadioButton>(f, "rdoNewTable").Checked = true;
             Ui.Get<TextBox>(f, "txtSqlTable").Text = "v";
@@ -215,6 +226,10 @@ namespace FenraTec.Tests
             Ui ui = Next<F42_Import2NewTable>(f, f42 =>
             {
                 Import(f42, "");
+                // The source file is gone by the time インポート is clicked.
+                File.Move(xls, xls + ".gone");
+                Import(f42, CC.TYP_TXT);
+                File.Move(xls + ".gone", xls);
                 Import(f42, CC.TYP_TXT);
                 open = f42.Visible;
                 Ui.Click(f42, "btnBack");
@@ -223,7 +238,8 @@ namespace FenraTec.Tests
 
             Assert.Equal("インポートするカラムの型を設定してください。", ui.Messages[0]);
             Assert.Equal("インポートを開始します。", ui.Messages[1]);
-            Assert.Contains("already", ui.Messages[2]);
+            Assert.Equal("インポートを開始します。", ui.Messages[3]);
+            Assert.Contains("already", ui.Messages[4]);
             Assert.True(open);
             Assert.Equal(new[] { "t" }, Ui.Rows(db, "SELECT name FROM sqlite_master WHERE type = 'table'"));
             Ui.CloseAll();

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using FenraTec.Properties;
@@ -104,6 +105,22 @@ namespace FenraTec.Tests
                 lines.Add(string.Join("|", sheet.GetRow(r).Cells.Select(c => c.StringCellValue)));
             Assert.Equal(new[] { "id|name", "1|007", "2|日本語" }, lines);
             Assert.Equal(CellType.String, sheet.GetRow(1).GetCell(0).CellType);
+
+            // A value that cannot be read while the cells are written: the error is shown and the
+            // form that was disabled for the writing is enabled again.
+            DataTable dt = new DataTable();
+            dt.Columns.Add("n");
+            dt.Rows.Add("1");
+            dt.AcceptChanges();
+            dt.Rows[0].Delete();
+            using (Form form = new Form())
+            using (Ui ui = new Ui())
+            {
+                form.Show();
+                CEx.ExcelSave(form, "n.xls", new SaveFileDialog(), dt);
+                Assert.True(form.Enabled);
+                Assert.Single(ui.Messages);
+            }
         }
 
         [Fact]
