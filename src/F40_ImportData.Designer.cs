@@ -108,7 +108,7 @@ namespace FenraTec
             this.rdoNewTable.TabStop = true;
             this.rdoNewTable.Text = "新規テーブルへのインポート";
             this.rdoNewTable.UseVisualStyleBackColor = false;
-            this.rdoNewTable.CheckedChanged += new System.EventHandler(this.RdoDest_CheckedChenged);
+            this.rdoNewTable.CheckedChanged += new System.EventHandler(this.RdoDest_CheckedChanged);
             // 
             // txtSqlTable
             // 
@@ -131,7 +131,7 @@ namespace FenraTec
             this.rdoOldTable.TabStop = true;
             this.rdoOldTable.Text = "既存テーブルへのインポート";
             this.rdoOldTable.UseVisualStyleBackColor = false;
-            this.rdoOldTable.CheckedChanged += new System.EventHandler(this.RdoDest_CheckedChenged);
+            this.rdoOldTable.CheckedChanged += new System.EventHandler(this.RdoDest_CheckedChanged);
             // 
             // rdoAccess
             // 

@@ -269,7 +269,7 @@ namespace FenraTec
         /// Both destination radio buttons share this handler. It runs once for the button that is
         /// unchecked and once for the one that is checked, so each gets its own color.
         /// </summary>
-        private void RdoDest_CheckedChenged(object sender, EventArgs e)
+        private void RdoDest_CheckedChanged(object sender, EventArgs e)
         {
             RadioButton rdo = (RadioButton)sender;
             if (rdo.Checked)
@@ -447,9 +447,9 @@ namespace FenraTec
         private void GetAccessTableList()
         {
             string fpath = this.txtAccess.Text;
-            string str = CC.PreCnStAc + fpath;
+            string cnst = CC.PreCnStAc + fpath;
 
-            using (OleDbConnection acCon = new OleDbConnection(str))
+            using (OleDbConnection acCon = new OleDbConnection(cnst))
             {
                 try
                 {
@@ -489,9 +489,9 @@ namespace FenraTec
         private void GetExcelSheetList()
         {
             string fpath = this.txtExcel.Text;
-            string str = CC.PreCnStEx + fpath;
+            string cnst = CC.PreCnStEx + fpath;
 
-            using (OleDbConnection exCon = new OleDbConnection(str))
+            using (OleDbConnection exCon = new OleDbConnection(cnst))
             {
                 try
                 {
