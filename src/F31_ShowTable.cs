@@ -96,8 +96,8 @@ namespace FenraTec
 		{
             WindowState = FormWindowState.Maximized;
             lblColumn.Text  = string.Empty;
-            lblRecord. Text = string.Empty;
-            lblTable.   Text = string.Empty;
+            lblRecord.Text = string.Empty;
+            lblTable.Text = string.Empty;
         }
         private void Form_Shown(object sender, EventArgs e) 
         {           
@@ -108,15 +108,14 @@ namespace FenraTec
         private void ShowGrid()
 		{
 			bool abort = false;
-			int once = 0;
-			int all = 0;
+			int colCnt = 0;
+			int rowCnt = 0;
             FWaitDialog frm = new FWaitDialog();
             try
             {
                 frm.Text = "読取り中・・・";
                 frm.Owner = this;
-                frm.MainMsg = "進行状況を表示しています…" +
-                              "…";
+                frm.MainMsg = "進行状況を表示しています……";
                 frm.ProgressMax = _count;
                 frm.ProgressMin = 0;
                 // Five percent of the count, rounded: with 1000 rows the bar steps every 50 rows.
@@ -138,27 +137,26 @@ namespace FenraTec
 			                    // cannot let the user click Save or Back during the load.
 			                    Enabled = false;
 				                _dt = new DataTable();		                    
-			                    once = reader.FieldCount;
+			                    colCnt = reader.FieldCount;
                                 frm.Show();
-                                int row1 = 0;
-                                int col1 = 0;
+                                int row = 0;
+                                int col = 0;
                                 try
 		                        {
-                                    for (col1 = 0; col1 < once; col1 ++)
+                                    for (col = 0; col < colCnt; col ++)
 		                            {
 		                                // Columns are added unnamed and then renamed. A failure
 		                                // here reports the column by its 1-based position and
 		                                // stops the load.
 		                                _dt.Columns.Add();
-	                	                _dt.Columns[col1].ColumnName = reader.GetName(col1);
+	                	                _dt.Columns[col].ColumnName = reader.GetName(col);
 	                                }
                                 }
                                 catch
                                 {
                                     frm.Close();
-                                    string s1 = (col1 + 1).ToString() + " 番目の列に問題が" +
-                                         "あるので表示できません。";
-                                    CC.ShowMsg(s1, "EXC");
+                                    string msg = (col + 1).ToString() + " 番目の列に問題があるので表示できません。";
+                                    CC.ShowMsg(msg, "EXC");
                                     btnSave.Enabled = false;
                                     Enabled = true;
                                     return;
@@ -166,27 +164,27 @@ namespace FenraTec
 				                while (reader.Read())
 		                        {
 		                            // Each row is added first and filled through its index, so
-		                            // row1 must always equal the index of the last added row.
+		                            // row must always equal the index of the last added row.
 		                            _dt.Rows.Add();                                    
-                                    for (int i = 0; i < once; i ++)
+                                    for (int i = 0; i < colCnt; i ++)
 		                            {
                                         if (!reader.IsDBNull(i))
                                         {
 		                                    // Every value is stored as text, and NULL cells stay
 		                                    // empty.
-		                                    _dt.Rows[row1][i] = reader[i].ToString();
+		                                    _dt.Rows[row][i] = reader[i].ToString();
                                         }
                                     }				                
-                                    row1 ++;
+                                    row ++;
                                     // Stops once RowCount rows are read, even if the reader has
                                     // more.
-                                    if (row1 > _count - 1) break;
+                                    if (row > _count - 1) break;
                                     if (frm.IsAborting)
                                     {
                                         abort = true;
                                         break;
                                     }
-                                    switch (row1)
+                                    switch (row)
                                     {
                                         case 0:
                                         case 1:
@@ -195,10 +193,10 @@ namespace FenraTec
                                             // The sub-message changes at rows 51, 101, 151 and so
                                             // on. Row 51 gives block number 2, because 51 / 50 + 1
                                             // = 2.
-                                            if (row1 % 50 == 1)
+                                            if (row % 50 == 1)
                                             {
                                                 frm.SubMsg = "50件ごとに表示を更新しています……：" +
-                                                    (Convert.ToInt32((row1 / 50)) + 1).ToString();
+                                                    (row / 50 + 1).ToString();
                                             }
                                             break;
                                     }
@@ -206,9 +204,8 @@ namespace FenraTec
                                     // 18%. A RowCount of zero throws here, and the error is shown
                                     // by the outer catch.
                                     frm.ProgressMsg =
-                                        Convert.ToInt32(
-                                        (row1 * 100 / _count)).ToString() +
-                                        "%　（" + row1.ToString() +
+                                        (row * 100 / _count).ToString() +
+                                        "%　（" + row.ToString() +
                                         " / " + _count.ToString() + " 件）";
                                     // Pumps messages so the dialog repaints and its abort button
                                     // can set IsAborting.
@@ -216,12 +213,12 @@ namespace FenraTec
                                     // The 20 < _count check keeps the modulus divisor from being
                                     // zero. Counts of 10 to 20 round the step down to zero and
                                     // would otherwise throw.
-                                    if (20 < _count && (row1 - 1) % Convert.ToInt32(_count * 0.05) == 0)
+                                    if (20 < _count && (row - 1) % Convert.ToInt32(_count * 0.05) == 0)
                                     {
                                         frm.PerformStep();
                                     }
 	                            }
-                                all = row1;
+                                rowCnt = row;
                             }
                         }
                     }
@@ -238,11 +235,8 @@ namespace FenraTec
                 else
                 {
                     frm.Text = "読取り処理完了中・・・";
-                    frm.MainMsg = "表示の準備をしています" +
-                                              "　　　　　　" +
-                                              "　　";
-                    frm.SubMsg  = "．．．このまましばらくお" +
-                                              "待ちください";
+                    frm.MainMsg = "表示の準備をしています　　　　　　　　";
+                    frm.SubMsg  = "．．．このまましばらくお待ちください";
                     frm.ProgressMsg = string.Empty;
                     // The button is disabled because binding a large table can take long and
                     // cannot be interrupted.
@@ -254,8 +248,8 @@ namespace FenraTec
 	                // normally.
 	                grdView.DataSource = _dt;
                     frm.Close();
-                    lblColumn.Text = once.ToString();
-                    lblRecord.Text = all.ToString();
+                    lblColumn.Text = colCnt.ToString();
+                    lblRecord.Text = rowCnt.ToString();
                     lblTable.Text = _table;
 			        Activate();
                     CC.SetGridProperty(grdView);
@@ -264,13 +258,13 @@ namespace FenraTec
                     btnSave.Enabled = _dt != null;
                 }
             }
-            catch (Exception e1)
+            catch (Exception ex)
             {
                 // The dialog may already be closed or never shown, so any error from closing it is
                 // ignored to keep the original message.
                 try { frm.Close(); }
                 catch {}
-                CC.ShowMsg(e1.Message, "EXC");
+                CC.ShowMsg(ex.Message, "EXC");
                 btnSave.Enabled = false;
                 Enabled = true;
             }
