@@ -393,17 +393,16 @@ namespace FenraTec
                             {
                                 break;
                             }
-                            string[] colums = record.Split(ADLMT_HIST, StringSplitOptions.None);
-                            if (colums.Length == 3)
+                            string[] columns = record.Split(ADLMT_HIST, StringSplitOptions.None);
+                            if (columns.Length == 3)
                             {
-                                if (File.Exists(colums[2]))
+                                if (File.Exists(columns[2]))
                                 {
                                     History h = new History();
-                                    h.Id = colums[0];
-                                    h.Time = colums[1];
-                                    h.Path = colums[2];
+                                    h.Id = columns[0];
+                                    h.Time = columns[1];
+                                    h.Path = columns[2];
                                     histories.Add(h);
-                                    h = null;
                                 }
                             }
                             // Counts every line read, including those skipped, so the limit
@@ -449,7 +448,6 @@ namespace FenraTec
             {
                 sw.Close();
             }
-            return;
         }
 
         /// <summary>
@@ -463,7 +461,7 @@ namespace FenraTec
             int maxID  = 0;
 
             List<History> histories = new List<History>();
-            if (System.IO.File.Exists(fil))
+            if (File.Exists(fil))
             {
                 histories = CC.GetHistory();
                 if (0 < histories.Count)
@@ -591,11 +589,9 @@ namespace FenraTec
         }
         public static string Date2Ymd(DateTime vdate)
         {
-            int yr;
-            yr = vdate.Year;
             // Returns an eight-digit yyyyMMdd for four-digit years; for example 5 March 2024 gives
             // "20240305".
-            string s = yr.ToString() + vdate.Month.ToString().PadLeft(2, '0')
+            string s = vdate.Year.ToString() + vdate.Month.ToString().PadLeft(2, '0')
                 + vdate.Day.ToString().PadLeft(2, '0');
             return s;
         }
@@ -677,8 +673,8 @@ namespace FenraTec
         /// </summary>
         public static void SetForm(Form form)
         {
-            form.Left = System.Convert.ToInt32((Screen.PrimaryScreen.Bounds.Width - form.Width) / 2);
-            form.Top = System.Convert.ToInt32((Screen.PrimaryScreen.Bounds.Height - form.Height) / 3);
+            form.Left = (Screen.PrimaryScreen.Bounds.Width - form.Width) / 2;
+            form.Top = (Screen.PrimaryScreen.Bounds.Height - form.Height) / 3;
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace FenraTec
                         break;
                     }
                     // Counts the rows written, which is the sheet row less the header row.
-                    wd.ProgressMsg = System.Convert.ToInt32((row - 1) * 100 / iRowCnt).ToString()
+                    wd.ProgressMsg = ((row - 1) * 100 / iRowCnt).ToString()
                         + "%　（" + (row - 1).ToString() + " / " + iRowCnt.ToString() + " 件）";
                     // Pumps messages so the dialog repaints and its cancel button can set
                     // IsAborting while the loop runs.

@@ -148,8 +148,8 @@ namespace FenraTec
                     for (int i = 0; i < grdView.Rows.Count; i ++)
                     {
 						DataGridViewRow row = grdView.Rows[i];
-						string work  = row.Cells[CLM_ID]  .Value.ToString() + "<:>";
-						work        += row.Cells[CLM_TIME].Value.ToString() + "<:>";
+						string work  = row.Cells[CLM_ID]  .Value.ToString() + CC.DLMT_HIST;
+						work        += row.Cells[CLM_TIME].Value.ToString() + CC.DLMT_HIST;
 						work        += row.Cells[CLM_PATH].Value.ToString();
 						sw.WriteLine(work);
                     }
