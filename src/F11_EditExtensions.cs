@@ -313,7 +313,7 @@ namespace FenraTec
         }
 
         /// <summary>
-        /// txtExtensioon KeyDown Event
+        /// txtExtension KeyDown Event
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -474,7 +474,7 @@ namespace FenraTec
         }
 
         /// <summary>
-        /// btnUp CLick Event
+        /// btnUp Click Event
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -487,9 +487,9 @@ namespace FenraTec
 
             // The selected row is detached and inserted one position higher. For example, with the
             // row at index 3, it is removed and put back at index 2.
-            DataGridViewRow vglv = grdView.Rows[vidx];
+            DataGridViewRow vrow = grdView.Rows[vidx];
             grdView.Rows.RemoveAt(vidx);
-            grdView.Rows.Insert(vidx - 1, vglv);
+            grdView.Rows.Insert(vidx - 1, vrow);
             grdView.Rows[vidx - 1].Selected = true;
             // _gridSI follows the moved row so that a later click on that row or a delete still
             // refers to it.
@@ -511,9 +511,9 @@ namespace FenraTec
 
             // The row below the selection is moved above it, which moves the selected row down by
             // one without detaching it.
-            DataGridViewRow vglv = grdView.Rows[vsidx + 1];
+            DataGridViewRow vrow = grdView.Rows[vsidx + 1];
             grdView.Rows.RemoveAt(vsidx + 1);
-            grdView.Rows.Insert(vsidx, vglv);
+            grdView.Rows.Insert(vsidx, vrow);
             grdView.Rows[vsidx + 1].Selected = true;
             _gridSI++;
             this.EnableBtnUpDown(vsidx + 1);
@@ -531,14 +531,14 @@ namespace FenraTec
             // dialog open and nothing is saved.
             if (_update && CC.MsgCanceled("編集結果を保存します。")) return;
 
-            List<string> vswlExt = new List<string>();
+            List<string> vlstExt = new List<string>();
             string vstrExt = string.Empty;
             string vext = String.Empty;
             for (int i = 0; i < grdView.Rows.Count; i++)
             {
                 vext = grdView.Rows[i].Cells[0].Value.ToString();
                 vstrExt += vext + ",";
-                vswlExt.Add(vext);
+                vlstExt.Add(vext);
             }
 
             // The trailing comma is dropped. For example, ".txt,.csv," becomes ".txt,.csv"; an
@@ -548,7 +548,7 @@ namespace FenraTec
             Properties.Settings.Default.Save();
             // The in-memory list is replaced as well, so callers see the new order without reading
             // the settings again.
-            CC.LstExt = vswlExt;
+            CC.LstExt = vlstExt;
             // _ok is set before DialogResult, which closes the dialog under Mono, so that
             // Form_Closing does not ask about unsaved edits.
             _ok = true;
@@ -576,10 +576,10 @@ namespace FenraTec
         private void InitializeForm()
         {
             txtExtension.Clear();
-            int vint = CC.LstExt.Count;
-            if (0 < vint)
+            int vcount = CC.LstExt.Count;
+            if (0 < vcount)
             {
-                for (int i = 0; i < vint; i++)
+                for (int i = 0; i < vcount; i++)
                 {
                     grdView.Rows.Add();
                     // Rows are filled in the order of CC.LstExt, which is also the order btnOK
@@ -610,7 +610,7 @@ namespace FenraTec
         }
 
         /// <summary>
-        /// btbUp と btnDown の使用可不可を切り替える。
+        /// btnUp と btnDown の使用可不可を切り替える。
         /// </summary>
         /// <param name="vidx"></param>
         private void EnableBtnUpDown(int vidx)

@@ -344,8 +344,8 @@ namespace FenraTec
 
       //件数が多い場合の処置
       if(MAX_REC < count) {
-        String e = "データ数が " + count + "件と多いので、" + MAX_REC + "件に絞って読み取ります。";
-        if(CC.MsgCanceled(e)) {
+        String msg = "データ数が " + count + "件と多いので、" + MAX_REC + "件に絞って読み取ります。";
+        if(CC.MsgCanceled(msg)) {
           if(CC.MsgCanceled("全件のデータを読み取りますか？", true)) {
             CC.ShowMsg("データ読み取りを中止します。", "INF");
             return false;
@@ -384,8 +384,8 @@ namespace FenraTec
       Boolean fileDel = false;      //読み取れないファイルかどうか
       if(0 < path.Length) {         //起動時の参考
         if(System.IO.File.Exists(path)) {
-          String e = System.IO.Path.GetExtension(path).ToLower();
-          if(CC.LstExt.Contains(e)) {
+          String ext = System.IO.Path.GetExtension(path).ToLower();
+          if(CC.LstExt.Contains(ext)) {
             // Setting the path fires txtDbFile_TextChanged, which loads the table list at
             // start-up.
             this.txtDbFile.Text = path;

@@ -165,9 +165,9 @@ namespace FenraTec
                 // Excel sheets are addressed as "[name$]" through OLE DB, unlike Access tables.
                 var strsql = "SELECT " + sourceField[0] + " FROM [" + _tblSource + "$]";
 
-                using (var cnMDB = new OleDbConnection(_cnstex))
+                using (var cnXls = new OleDbConnection(_cnstex))
                 {
-                    using (var da = new OleDbDataAdapter(strsql, cnMDB))
+                    using (var da = new OleDbDataAdapter(strsql, cnXls))
                     {
                         var wkTable = new DataTable();
                         da.Fill(wkTable);
@@ -239,11 +239,11 @@ namespace FenraTec
                 }
                 else
                 {
-                    using (var cnMDB = new OleDbConnection(_cnstex))
+                    using (var cnXls = new OleDbConnection(_cnstex))
                     {
                         var strsql = "SELECT " + strColumsSrce + " FROM [" + _tblSource + "$]";
 
-                        using (var da = new OleDbDataAdapter(strsql, cnMDB))
+                        using (var da = new OleDbDataAdapter(strsql, cnXls))
                         {
                             da.Fill(tableSource);
                         }
